@@ -28,7 +28,7 @@ namespace Animation_Editor
         };
 
         /// <summary>
-        /// The sheet's file name with a leading backslash, appended to strDirectoryPath when
+        /// The sheet's file name with a leading separator, appended to strDirectoryPath when
         /// loading.
         /// </summary>
         private string strFileNamePath;
@@ -177,11 +177,11 @@ namespace Animation_Editor
         /// </summary>
         private void Form1_SizeChanged(object sender, EventArgs e)
         {
-            if (Form.ActiveForm.Size.Width > 1024)
-                Form.ActiveForm.Size = new Size(1024, Form.ActiveForm.Size.Height);
+            if (Size.Width > 1024)
+                Size = new Size(1024, Size.Height);
 
-            if (Form.ActiveForm.Size.Height > 768)
-                Form.ActiveForm.Size = new Size(Form.ActiveForm.Size.Width, 768);
+            if (Size.Height > 768)
+                Size = new Size(Size.Width, 768);
         }
 
 
@@ -333,7 +333,7 @@ namespace Animation_Editor
                 animation.Name = animationRoot.Element("Name").Value;
                 animation.Path = animationRoot.Element("Path").Value;
                 strFileNamePath = animation.Path;
-                // Path begins with a backslash (see MENU_Import_Click), so plain concatenation
+                // Path begins with a separator (see MENU_Import_Click), so plain concatenation
                 // gives a full path.
                 animation.ImageID = ManagedTextureManager.Instance.LoadTexture(
                                     strDirectoryPath + strFileNamePath, 0);
@@ -834,10 +834,10 @@ namespace Animation_Editor
             if (OFD_Images.ShowDialog() == DialogResult.OK)
             {
                 strFileNamePath = OFD_Images.FileName;
-                // Keeps the text from the last backslash on, backslash included:
-                // C:\Sheets\hero.png becomes \hero.png and is appended to the directory as is.
-                // OpenFileDialog returns a full path, so a backslash is always found.
-                int index = strFileNamePath.LastIndexOf('\\');
+                // Keeps the text from the last directory separator on, separator included:
+                // /home/me/sheets/hero.png becomes /hero.png and is appended to the directory as
+                // is. OpenFileDialog returns a full path, so a separator is always found.
+                int index = strFileNamePath.LastIndexOf(Path.DirectorySeparatorChar);
                 strFileNamePath = strFileNamePath.Substring(index);
 
                 animation = new CAnimation();
@@ -874,7 +874,7 @@ namespace Animation_Editor
             FolderBrowserDialog fbDialog = new FolderBrowserDialog();
             if (fbDialog.ShowDialog() == DialogResult.OK)
             {
-                // SelectedPath has no trailing backslash except at a drive root, which is why file
+                // SelectedPath has no trailing separator except at a drive root, which is why file
                 // names are stored with a leading one.
                 strDirectoryPath = fbDialog.SelectedPath;
             }
@@ -2327,7 +2327,7 @@ namespace Animation_Editor
     };
 
     /// <summary>
-    /// Sheet Path holds a file name with a leading backslash, relative to the chosen directory.
+    /// Sheet Path holds a file name with a leading separator, relative to the chosen directory.
     /// ImageID is the loaded texture; it is not saved but reloaded from Path.
     /// </summary>
     public class CAnimation
