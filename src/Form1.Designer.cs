@@ -880,6 +880,7 @@ namespace Animation_Editor
             this.NUD_Particle_Direction.Name = "NUD_Particle_Direction";
             this.NUD_Particle_Direction.Size = new System.Drawing.Size(63, 20);
             this.NUD_Particle_Direction.TabIndex = 25;
+            this.NUD_Particle_Direction.ValueChanged += new System.EventHandler(this.NUD_Particle_Direction_ValueChanged);
             // 
             // BN_Particle_Remove
             // 
@@ -1037,6 +1038,7 @@ namespace Animation_Editor
             this.TB_Animation_Name.Size = new System.Drawing.Size(200, 20);
             this.TB_Animation_Name.TabIndex = 30;
             this.TB_Animation_Name.Text = "N/A";
+            this.TB_Animation_Name.TextChanged += new System.EventHandler(this.TB_Animation_Name_TextChanged);
             // 
             // LL_Animation_Name
             // 
