@@ -396,10 +396,11 @@ namespace Animation_Editor
                     animation.Frames.Add(frame);
 
                     // These are read from animationRoot, not frameNode, because SaveToXML adds
-                    // them to the Animation element rather than to Frame.
+                    // them to the Animation element rather than to Frame. It repeats them after
+                    // every frame, so they are read with the first frame only.
                     animation.HasParticle = bool.Parse(animationRoot.Element("Has_Particles").Value);
 
-                    if (animation.HasParticle == true)
+                    if (animation.HasParticle == true && j == 0)
                     {
                         int nNumParticles = int.Parse(animationRoot.Element("Number_of_Particles").Value);
                         
@@ -416,16 +417,14 @@ namespace Animation_Editor
                             particle.angle = int.Parse(particleNode.Element("Particle_Direction").Value);
 
                             animation.Particle.Add(particle);
+                            LB_Particle.Items.Add(particle);
+                            pParticles.Add(new Point(particle.xPosition, particle.yPosition));
                         }
-
-                        pParticle = new Point(particle.xPosition, particle.yPosition);
-                        LB_Particle.Items.Add(pParticle);
-                        pParticles.Add(pParticle);
                     }
 
                     animation.HasWeapon = bool.Parse(animationRoot.Element("Has_Weapon").Value);
                     
-                    if (animation.HasWeapon == true)
+                    if (animation.HasWeapon == true && j == 0)
                     {
                         int nNumParticles = int.Parse(animationRoot.Element("Number_of_Weapons").Value);
 
@@ -438,11 +437,9 @@ namespace Animation_Editor
                             weapon.yPosition = int.Parse(particleNode.Element("Weapon_Y_Position").Value);
 
                             animation.Weapon.Add(weapon);
+                            LB_Weapon.Items.Add(weapon);
+                            pWeapons.Add(new Point(weapon.xPosition, weapon.yPosition));
                         }
-
-                        pWeapon = new Point(weapon.xPosition, weapon.yPosition);
-                        LB_Weapon.Items.Add(pWeapon);
-                        pWeapons.Add(pWeapon);
                     }
                 } // Frame Node
                 LB_Animation_List.Items.Add(animation);
@@ -520,10 +517,13 @@ namespace Animation_Editor
 
                     animation.Frames.Add(frame);
 
+                    // SaveToBinary repeats the particle and weapon blocks after every frame; each
+                    // block read replaces the one before, so every point is held once.
                     animation.HasParticle = binReader.ReadBoolean();
                     if (animation.HasParticle == true)
                     {
                         int nNumParticles = binReader.ReadInt32();
+                        animation.Particle.Clear();
 
                         for (int k = 0; k < nNumParticles; k++)
                         {
@@ -541,6 +541,7 @@ namespace Animation_Editor
                     if (animation.HasWeapon == true)
                     {
                         int nNumWeapons = binReader.ReadInt32();
+                        animation.Weapon.Clear();
 
                         for (int k = 0; k < nNumWeapons; k++)
                         {
