@@ -932,6 +932,7 @@ namespace Animation_Editor
             BN_Collision_Edit.Enabled = false;                  // turning off the ability to edit the current box
             BN_Collision_Remove.Enabled = false;                // turning off the ability to remove the current box
             rCollisionBox = new Rectangle(0, 0, 0, 0);          // resetting the visible box
+            bHasCollisionBox = false;                           // turning the collision box check off
 
             // Frame Trigger
             TB_Frame_Trigger.Text = "N/A";                      // changing the trigger back to N/A
@@ -1025,6 +1026,7 @@ namespace Animation_Editor
             BN_Collision_Edit.Enabled = false;                  // turning off the ability to edit the current box
             BN_Collision_Remove.Enabled = false;                // turning off the ability to remove the current box
             rCollisionBox = new Rectangle(0, 0, 0, 0);          // resetting the visible box
+            bHasCollisionBox = false;                           // turning the collision box check off
 
             // Frame Trigger
             TB_Frame_Trigger.Text = "N/A";                      // changing the trigger back to N/A
