@@ -218,9 +218,9 @@ namespace Animation_Editor
                         bXMLSaved = false;
                         SaveToBinary(strFileNameSave);
                     }
+                    bBeenSaved = true;
                 }
             }
-            bBeenSaved = true;
         }
 
         private void MENU_New_Click(object sender, EventArgs e)
