@@ -111,10 +111,15 @@ namespace AnimationEditor.Tests
                 if (dialog == null)
                     return;
                 timer.Stop();
+                Waiting.Remove(timer);
                 answer(dialog);
             };
+            Waiting.Add(timer);
             timer.Start();
         }
+
+        /// <summary>Answers for dialogs that have not opened; Dispose drops them.</summary>
+        static readonly List<Timer> Waiting = new List<Timer>();
 
         public static void Press(Form dialog, string button)
         {
@@ -123,7 +128,32 @@ namespace AnimationEditor.Tests
 
         public static void Accept(Form dialog)
         {
+            // Mono's file dialogs make thumbnails on a thread that calls into this one while it
+            // holds a lock, and closing the dialog waits for that lock: a click made while the
+            // thread is at work never returns. So the click is made holding the lock.
+            object thumbnails = null;
+            Control view = Find(dialog, "MWFFileView");
+            if (view != null)
+            {
+                object creator = view.GetType().GetField("thumbCreator", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(view);
+                thumbnails = creator.GetType().GetField("lockobject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(creator);
+                while (!System.Threading.Monitor.TryEnter(thumbnails))
+                    Application.DoEvents();
+            }
             ((Button)dialog.AcceptButton).PerformClick();
+            if (thumbnails != null)
+                System.Threading.Monitor.Exit(thumbnails);
+        }
+
+        static Control Find(Control parent, string typeName)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                Control found = child.GetType().Name == typeName ? child : Find(child, typeName);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         /// <summary>The text of a MessageBox, which Mono keeps in a private field.</summary>
@@ -188,13 +218,12 @@ namespace AnimationEditor.Tests
         }
 
         /// <summary>
-        /// Builds the animation "walk" from two frames of the imported sheet, as the user does.
-        /// Frame [0] is (0, 0, 32, 32) with trigger "hit", a 0.25 s delay, an anchor at (16, 30)
-        /// and a collision box (4, 4, 24, 26). Frame [1] is (32, 0, 32, 32), dragged up and to the
-        /// left, with the defaults. The animation has a particle at (10, 20) at 90 degrees and a
-        /// weapon at (40, 12).
+        /// Adds two frames of the imported sheet, as the user does. Frame [0] is (0, 0, 32, 32)
+        /// with trigger "hit", a 0.25 s delay, an anchor at (16, 30) and a collision box
+        /// (4, 4, 24, 26). Frame [1] is (32, 0, 32, 32), dragged up and to the left, with the
+        /// defaults. Frame [0] is left selected.
         /// </summary>
-        public void AddWalkAnimation()
+        public void AddWalkFrames()
         {
             Get<TextBox>("TB_Frame_Trigger").Text = "hit";
             Get<NumericUpDown>("NUD_Time").Value = 0.25M;
@@ -212,6 +241,15 @@ namespace AnimationEditor.Tests
             Click("BN_Add_Frame_Click");
 
             Get<ListBox>("LB_Frames_List").SelectedIndex = 0;
+        }
+
+        /// <summary>
+        /// Builds the animation "walk" from the two frames of AddWalkFrames, with a particle at
+        /// (10, 20) at 90 degrees and a weapon at (40, 12).
+        /// </summary>
+        public void AddWalkAnimation()
+        {
+            AddWalkFrames();
             Click("BN_Particle_Add_Click");
             MouseClick(10, 20);
             Get<NumericUpDown>("NUD_Particle_Direction").Value = 90;
@@ -239,6 +277,20 @@ namespace AnimationEditor.Tests
             });
         }
 
+        /// <summary>
+        /// Imports a sheet, builds "walk" and saves it with Save As to the named file in the folder,
+        /// by the filter; returns the file's path.
+        /// </summary>
+        public string SaveWalkAs(string name, int filterIndex)
+        {
+            ImportSheet();
+            AddWalkAnimation();
+            string file = Path.Combine(Folder, name);
+            AnswerSave(file, filterIndex);
+            Click("MENU_Save_As_Click");
+            return file;
+        }
+
         /// <summary>File > Open, answering any save question with No and choosing the file.</summary>
         public void Open(string file, int filterIndex)
         {
@@ -261,6 +313,9 @@ namespace AnimationEditor.Tests
 
         public void Dispose()
         {
+            foreach (Timer timer in Waiting)
+                timer.Stop();
+            Waiting.Clear();
             Close(Form);
             Directory.Delete(Folder, true);
         }

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Animation_Editor;
 using Xunit;
 
@@ -8,25 +9,73 @@ namespace AnimationEditor.Tests
 {
     public class FileTests
     {
-        [Theory]
-        [InlineData("walk.xml", 1)]
-        [InlineData("walk.bin", 2)]
-        public void OpenThenSaveWritesBackWhatWasOpened(string name, int filterIndex)
+        /// <summary>Every saved value of an animation, in one line.</summary>
+        static string Describe(CAnimation a)
+        {
+            return a.Name + " " + a.Path + " " + string.Join(" ", a.Frames.Select(f => string.Join(",",
+                       f.xPosition, f.yPosition, f.width, f.height, f.index, f.time_delay, f.szTrigger,
+                       f.hasAnchor, f.anchorX, f.anchorY, f.hasCollisionBox, f.collisionBox.xPosition,
+                       f.collisionBox.yPosition, f.collisionBox.width, f.collisionBox.height)))
+                   + " " + a.HasParticle + string.Join("", a.Particle.Select(p => " " + p.xPosition + "," + p.yPosition + "," + p.angle))
+                   + " " + a.HasWeapon + string.Join("", a.Weapon.Select(w => " " + w.xPosition + "," + w.yPosition));
+        }
+
+        [Fact]
+        public void SaveAsWritesTheFormatOfTheFilterAndSaveRewritesTheSameFile()
+        {
+            using (Editor editor = new Editor())
+            {
+                string xml = editor.SaveWalkAs("walk.xml", 1);
+                Assert.Equal("walk", XElement.Load(xml).Element("Animation").Element("Name").Value);
+
+                File.Delete(xml);
+                editor.Click("MENU_Save_Click");
+                Assert.Equal("1", XElement.Load(xml).Element("Number_of_Animations").Value);
+
+                string bin = Path.Combine(editor.Folder, "walk.bin");
+                editor.AnswerSave(bin, 2);
+                editor.Click("MENU_Save_As_Click");
+                File.Delete(bin);
+                editor.Click("MENU_Save_Click");
+                using (BinaryReader reader = new BinaryReader(File.OpenRead(bin)))
+                {
+                    Assert.Equal(1, reader.ReadInt32());
+                    Assert.Equal("walk", reader.ReadString());
+                }
+            }
+        }
+
+        [Fact]
+        public void SaveThatWasDeclinedAsksAgain()
         {
             using (Editor editor = new Editor())
             {
                 editor.ImportSheet();
-                editor.AddWalkAnimation();
-                string first = Path.Combine(editor.Folder, name);
-                editor.AnswerSave(first, filterIndex);
-                editor.Click("MENU_Save_As_Click");
+                int asked = 0;
+                for (int i = 0; i < 2; i++)
+                {
+                    Editor.OnDialog(question => { asked++; Editor.Press(question, "No"); });
+                    editor.Click("MENU_Save_Click");
+                }
+                Assert.Equal(2, asked);
+            }
+        }
+
+        [Theory]
+        [InlineData("walk.xml", 1)]
+        [InlineData("walk.bin", 2)]
+        public void OpenGivesBackTheSavedAnimationAndSavesItUnchanged(string name, int filterIndex)
+        {
+            using (Editor editor = new Editor())
+            {
+                string first = editor.SaveWalkAs(name, filterIndex);
+                CAnimation saved = editor.Items<CAnimation>("LB_Animation_List").Single();
 
                 editor.Get<ListBox>("LB_Animation_List").SelectedIndex = 0;
                 editor.Click("BN_Animation_Remove_Click");
                 editor.Open(first, filterIndex);
                 CAnimation opened = editor.Items<CAnimation>("LB_Animation_List").Single();
-                Assert.Single(opened.Particle);
-                Assert.Single(opened.Weapon);
+                Assert.Equal(Describe(saved), Describe(opened));
 
                 string second = Path.Combine(editor.Folder, "again-" + name);
                 editor.AnswerSave(second, filterIndex);
@@ -40,12 +89,7 @@ namespace AnimationEditor.Tests
         {
             using (Editor editor = new Editor())
             {
-                editor.ImportSheet();
-                editor.AddWalkAnimation();
-                string file = Path.Combine(editor.Folder, "walk.xml");
-                editor.AnswerSave(file, 1);
-                editor.Click("MENU_Save_As_Click");
-                editor.Open(file, 1);
+                editor.Open(editor.SaveWalkAs("walk.xml", 1), 1);
 
                 CParticle particle = editor.Items<CParticle>("LB_Particle").Single();
                 Assert.Equal(90, particle.angle);
