@@ -264,6 +264,8 @@ namespace Animation_Editor
             pCollisionBoxEnd = new Point(0, 0);
             
 
+            // Clear keeps the animations for New Animation; a new file starts without them.
+            LB_Animation_List.Items.Clear();
             Clear();
         }
 
@@ -444,6 +446,7 @@ namespace Animation_Editor
                 } // Frame Node
                 LB_Animation_List.Items.Add(animation);
             } // Animation Node
+            TB_Animation_Total.Text = LB_Animation_List.Items.Count.ToString();
         }
 
         /// <summary>
@@ -560,6 +563,7 @@ namespace Animation_Editor
                 }
                 LB_Animation_List.Items.Add(animation);
             }
+            TB_Animation_Total.Text = LB_Animation_List.Items.Count.ToString();
 
             // BinaryReader.Close also closes the FileStream under it, and closing that stream a
             // second time is harmless.

@@ -323,10 +323,13 @@ namespace AnimationEditor.Tests
             using (Editor editor = new Editor())
             {
                 editor.ImportSheet();
+                editor.AddWalkAnimation();
                 editor.AddWalkFrames();
                 editor.Click("BN_Particle_Add_Click");
                 editor.Click("BN_Particle_Accept_Click");
                 editor.Click("MENU_New_Animation_Click");
+                ListBox animations = editor.Get<ListBox>("LB_Animation_List");
+                Assert.Single(animations.Items);
                 Assert.Empty(editor.Get<ListBox>("LB_Frames_List").Items);
                 Assert.Empty(editor.Get<ListBox>("LB_Particle").Items);
                 Assert.False(editor.Get<Button>("BN_Add_Frame").Enabled);
@@ -336,6 +339,8 @@ namespace AnimationEditor.Tests
                 Editor.OnDialog(question => Editor.Press(question, "No"));
                 editor.Click("MENU_New_Click");
                 Assert.Empty(editor.Get<ListBox>("LB_Frames_List").Items);
+                Assert.Empty(animations.Items);
+                Assert.Equal("0", editor.Get<TextBox>("TB_Animation_Total").Text);
                 Assert.False(editor.Get<bool>("bCanStart"));
                 Assert.Equal(new Size(50, 50), editor.Get<PictureBox>("PB_Frame_Editor").Size);
             }

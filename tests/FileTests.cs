@@ -71,11 +71,10 @@ namespace AnimationEditor.Tests
                 string first = editor.SaveWalkAs(name, filterIndex);
                 CAnimation saved = editor.Items<CAnimation>("LB_Animation_List").Single();
 
-                editor.Get<ListBox>("LB_Animation_List").SelectedIndex = 0;
-                editor.Click("BN_Animation_Remove_Click");
                 editor.Open(first, filterIndex);
                 CAnimation opened = editor.Items<CAnimation>("LB_Animation_List").Single();
                 Assert.Equal(Describe(saved), Describe(opened));
+                Assert.Equal("1", editor.Get<TextBox>("TB_Animation_Total").Text);
 
                 string second = Path.Combine(editor.Folder, "again-" + name);
                 editor.AnswerSave(second, filterIndex);
