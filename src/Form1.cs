@@ -1688,6 +1688,11 @@ namespace Animation_Editor
             // clearing would list each one twice.
             animation.Frames.Clear();
 
+            if (TB_Animation_Name.Text != "")
+                animation.Name = TB_Animation_Name.Text;
+            else
+                animation.Name = "N/A";
+
             animation.ImageID = nImageID;
             animation.Path = strFileNamePath;
 

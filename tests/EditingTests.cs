@@ -293,9 +293,11 @@ namespace AnimationEditor.Tests
                 Assert.Equal(walk.Frames, frames.Items.Cast<CFrame>());
                 frames.SelectedIndex = 1;
                 editor.Click("BN_Frame_Remove_Click");
+                editor.Get<TextBox>("TB_Animation_Name").Text = "run";
                 editor.Click("BN_Animation_Accept_Click");
                 Assert.Same(walk, animations.Items.Cast<CAnimation>().Single());
                 Assert.Single(walk.Frames);
+                Assert.Equal("run", walk.Name);
 
                 animations.SelectedIndex = 0;
                 editor.Click("BN_Animation_Remove_Click");
