@@ -447,6 +447,8 @@ namespace Animation_Editor
                 LB_Animation_List.Items.Add(animation);
             } // Animation Node
             TB_Animation_Total.Text = LB_Animation_List.Items.Count.ToString();
+            TB_Particle_Total.Text = LB_Particle.Items.Count.ToString();
+            TB_Weapon_Total.Text = LB_Weapon.Items.Count.ToString();
         }
 
         /// <summary>
@@ -1668,8 +1670,8 @@ namespace Animation_Editor
 
             // A new instance, so later edits cannot change the animation just listed.
             animation = new CAnimation();                                                     
-            Reset();
             LB_Frames_List.Items.Clear();
+            Reset();
         }
 
         /// <summary>
@@ -1731,8 +1733,8 @@ namespace Animation_Editor
             LB_Animation_List.Items.Add(animation);
             animation = new CAnimation(); 
             TB_Animation_Name.Text = "N/A";           
-            Reset();
             LB_Frames_List.Items.Clear();
+            Reset();
         }
         
         //--------------------------------------------------------------------------------------------------------------------------------
@@ -1780,7 +1782,6 @@ namespace Animation_Editor
                       
             LB_Frames_List.Items.Clear();   
 
-            TB_Frame_Total.Text = LB_Frames_List.Items.Count.ToString();    // displaying the total amount of frames
             BN_Frame_Edit.Enabled = false;                                  // turning off the ability to edit a frame
             BN_Frame_Remove.Enabled = false;                                // turning off the ability to remove a frame
             BN_Add_Animation.Enabled = false;                               // turning off the ability to add an animation
@@ -1798,6 +1799,7 @@ namespace Animation_Editor
             {
                 LB_Frames_List.Items.Add(animation.Frames[i]);
             }
+            TB_Frame_Total.Text = LB_Frames_List.Items.Count.ToString();    // displaying the total amount of frames
         }
 
         private void BN_Animation_Remove_Click(object sender, EventArgs e)

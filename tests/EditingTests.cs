@@ -285,12 +285,15 @@ namespace AnimationEditor.Tests
                 Assert.Single(walk.Particle);
                 Assert.Single(walk.Weapon);
                 Assert.Empty(editor.Get<ListBox>("LB_Frames_List").Items);
+                TextBox frameTotal = editor.Get<TextBox>("TB_Frame_Total");
+                Assert.Equal("0", frameTotal.Text);
 
                 animations.SelectedIndex = 0;
                 editor.Click("BN_Animation_Edit_Click");
                 Assert.Equal("walk", editor.Get<TextBox>("TB_Animation_Name").Text);
                 ListBox frames = editor.Get<ListBox>("LB_Frames_List");
                 Assert.Equal(walk.Frames, frames.Items.Cast<CFrame>());
+                Assert.Equal("2", frameTotal.Text);
                 frames.SelectedIndex = 1;
                 editor.Click("BN_Frame_Remove_Click");
                 editor.Get<TextBox>("TB_Animation_Name").Text = "run";
@@ -298,6 +301,7 @@ namespace AnimationEditor.Tests
                 Assert.Same(walk, animations.Items.Cast<CAnimation>().Single());
                 Assert.Single(walk.Frames);
                 Assert.Equal("run", walk.Name);
+                Assert.Equal("0", frameTotal.Text);
 
                 animations.SelectedIndex = 0;
                 editor.Click("BN_Animation_Remove_Click");

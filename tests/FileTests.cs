@@ -92,6 +92,8 @@ namespace AnimationEditor.Tests
 
                 CParticle particle = editor.Items<CParticle>("LB_Particle").Single();
                 Assert.Equal(90, particle.angle);
+                Assert.Equal("1", editor.Get<TextBox>("TB_Particle_Total").Text);
+                Assert.Equal("1", editor.Get<TextBox>("TB_Weapon_Total").Text);
                 editor.Get<ListBox>("LB_Particle").SelectedIndex = 0;
                 editor.Click("BN_Particle_Edit_Click");
                 Assert.Equal(new System.Drawing.Point(10, 20), editor.Get<System.Drawing.Point>("pParticle"));
