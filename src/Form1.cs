@@ -192,13 +192,15 @@ namespace Animation_Editor
         /// <summary>
         /// Asks whether to save; on Yes it shows the save dialog and writes XML or binary by the
         /// chosen filter. The file name and format are kept so a later Save writes the same file
-        /// without asking.
+        /// without asking. Returns false when the user cancels, at the question or in the save
+        /// dialog, so that New, Open and Exit leave the work as it is.
         /// </summary>
-        private void ProcessSave()
+        private bool ProcessSave()
         {
-            if (MessageBox.Show("All data will be lost if you do not save.\nWould you like to save now?",
+            DialogResult answer = MessageBox.Show("All data will be lost if you do not save.\nWould you like to save now?",
                                     "Save File?", MessageBoxButtons.YesNoCancel,
-                                    MessageBoxIcon.Warning) == DialogResult.Yes)
+                                    MessageBoxIcon.Warning);
+            if (answer == DialogResult.Yes)
             {
                 SFD_Editor.Filter = "XML File (*.XML)|*.XML|Binary File (*.bin)|*.bin";
 
@@ -220,7 +222,10 @@ namespace Animation_Editor
                     }
                     bBeenSaved = true;
                 }
+                else
+                    return false;
             }
+            return answer != DialogResult.Cancel;
         }
 
         private void MENU_New_Click(object sender, EventArgs e)
@@ -229,8 +234,8 @@ namespace Animation_Editor
             {
                 if (false == bBeenSaved)
                 {
-                    ProcessSave();
-                    New();
+                    if (ProcessSave())
+                        New();
                 }
                 else
                     New();
@@ -271,7 +276,8 @@ namespace Animation_Editor
 
         /// <summary>
         /// Works only once something is loaded (bCanStart). It offers to save, wipes the editor
-        /// with New, then loads. New runs even if the open dialog is then cancelled.
+        /// with New, then loads. A cancelled save stops it before New; New runs even if the open
+        /// dialog is then cancelled.
         /// </summary>
         private void MENU_Open_Click(object sender, EventArgs e)
         {
@@ -279,7 +285,8 @@ namespace Animation_Editor
             {
                 if (false == bBeenSaved)
                 {
-                    ProcessSave();
+                    if (false == ProcessSave())
+                        return;
                 }
 
                 New();
@@ -806,9 +813,9 @@ namespace Animation_Editor
         /// </summary>
         private void MENU_Exit_Click(object sender, EventArgs e)
         {
-            // should prompt save dialogue
-            if (bCanStart && bBeenSaved == false)
-                ProcessSave();
+            // should prompt save dialogue; a cancelled save keeps the program running
+            if (bCanStart && bBeenSaved == false && false == ProcessSave())
+                return;
 
             Looping = false;
 

@@ -128,6 +128,16 @@ namespace AnimationEditor.Tests
 
         public static void Accept(Form dialog)
         {
+            Answer(dialog, dialog.AcceptButton);
+        }
+
+        public static void Cancel(Form dialog)
+        {
+            Answer(dialog, dialog.CancelButton);
+        }
+
+        static void Answer(Form dialog, IButtonControl button)
+        {
             // Mono's file dialogs make thumbnails on a thread that calls into this one while it
             // holds a lock, and closing the dialog waits for that lock: a click made while the
             // thread is at work never returns. So the click is made holding the lock.
@@ -140,7 +150,7 @@ namespace AnimationEditor.Tests
                 while (!System.Threading.Monitor.TryEnter(thumbnails))
                     Application.DoEvents();
             }
-            ((Button)dialog.AcceptButton).PerformClick();
+            button.PerformClick();
             if (thumbnails != null)
                 System.Threading.Monitor.Exit(thumbnails);
         }

@@ -61,6 +61,35 @@ namespace AnimationEditor.Tests
             }
         }
 
+        [Fact]
+        public void CancelledSaveKeepsTheWork()
+        {
+            using (Editor editor = new Editor())
+            {
+                editor.ImportSheet();
+                editor.AddWalkFrames();
+                ListBox frames = editor.Get<ListBox>("LB_Frames_List");
+
+                Editor.OnDialog(question => Editor.Press(question, "Cancel"));
+                editor.Click("MENU_New_Click");
+                Assert.Equal(2, frames.Items.Count);
+
+                Editor.OnDialog(question => Editor.Press(question, "Cancel"));
+                editor.Click("MENU_Exit_Click");
+                Assert.True(editor.Form.Looping);
+
+                // Yes, then Cancel in the save dialog; an open dialog, were it shown, is cancelled.
+                Editor.OnDialog(question =>
+                {
+                    Editor.OnDialog(save => { Editor.OnDialog(Editor.Cancel); Editor.Cancel(save); });
+                    Editor.Press(question, "Yes");
+                });
+                editor.Click("MENU_Open_Click");
+                Assert.Equal(2, frames.Items.Count);
+                Assert.True(editor.Get<bool>("bCanStart"));
+            }
+        }
+
         [Theory]
         [InlineData("walk.xml", 1)]
         [InlineData("walk.bin", 2)]
