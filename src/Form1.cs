@@ -1613,6 +1613,9 @@ namespace Animation_Editor
             {
                 BN_Add_Animation.Enabled = false;
                 BN_Animation_Accept.Enabled = false;
+                BN_Play.Enabled = false;
+                BN_Preview_Next.Enabled = false;
+                BN_Preview_Back.Enabled = false;
             }
         }
 
@@ -2243,8 +2246,13 @@ namespace Animation_Editor
                     BN_Select_Edit.Enabled = false;
                 }
 
-                if (!bIsEditorWindow)
-                {                    
+                if (!bIsEditorWindow && LB_Frames_List.Items.Count > 0)
+                {
+                    // With no frame selected, as after Remove, the preview starts from the first
+                    // one.
+                    if (LB_Frames_List.SelectedIndex < 0)
+                        LB_Frames_List.SelectedIndex = 0;
+
                     if (bIsPlaying)
                     {
                         // Counts ticks of 0.010 s against the frame's delay in seconds: a 0.500

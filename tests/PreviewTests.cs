@@ -41,6 +41,8 @@ namespace AnimationEditor.Tests
                 editor.ImportSheet();
                 editor.AddWalkFrames();
                 ListBox frames = editor.Get<ListBox>("LB_Frames_List");
+                // No frame selected, as after Remove: playback starts from the first.
+                frames.SelectedIndex = -1;
 
                 editor.Click("BN_Play_Click");
                 Assert.False(editor.Get<bool>("bIsEditorWindow"));
@@ -80,6 +82,15 @@ namespace AnimationEditor.Tests
                 Assert.Equal(1, frames.SelectedIndex);
                 editor.Click("BN_Preview_Next_Click");
                 Assert.Equal(0, frames.SelectedIndex);
+
+                // With every frame removed, the preview has nothing to show or step through.
+                editor.Click("BN_Frame_Remove_Click");
+                frames.SelectedIndex = 0;
+                editor.Click("BN_Frame_Remove_Click");
+                Assert.False(editor.Get<Button>("BN_Play").Enabled);
+                Assert.False(editor.Get<Button>("BN_Preview_Next").Enabled);
+                Assert.False(editor.Get<Button>("BN_Preview_Back").Enabled);
+                Run(0.1);
             }
         }
     }
