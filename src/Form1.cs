@@ -1686,8 +1686,9 @@ namespace Animation_Editor
 
         /// <summary>
         /// Saves edits to the animation opened by BN_Animation_Edit_Click. It is removed and added
-        /// again, so it moves to the end of the list. Frames are rebuilt from the frames list box,
-        /// which holds the same CFrame references.
+        /// again, so it moves to the end of the list, even if another animation was selected
+        /// meanwhile. Frames are rebuilt from the frames list box, which holds the same CFrame
+        /// references.
         /// </summary>
         private void BN_Animation_Accept_Click(object sender, EventArgs e)
         {
@@ -1695,7 +1696,7 @@ namespace Animation_Editor
             
             BN_Frame_Accept.Enabled = false;
 
-            LB_Animation_List.Items.Remove(LB_Animation_List.SelectedItem);
+            LB_Animation_List.Items.Remove(animation);
             // Cleared first because the list box holds these same frames; adding them without
             // clearing would list each one twice.
             animation.Frames.Clear();
@@ -1758,11 +1759,14 @@ namespace Animation_Editor
 
         /// <summary>
         /// Opens the selected animation. animation becomes the list item itself and its frames are
-        /// listed by reference, so frame edits change it directly. Needs a selection, since
-        /// SelectedItem is null otherwise.
+        /// listed by reference, so frame edits change it directly. Does nothing without a
+        /// selection, as after Open or Remove, since SelectedItem is null then.
         /// </summary>
         private void BN_Animation_Edit_Click(object sender, EventArgs e)
         {
+            if (LB_Animation_List.SelectedIndex < 0)
+                return;
+
             // Selection
             CurrentTool = eTool.FRAME;
             BN_Select_Edit.Enabled = false;
@@ -1804,6 +1808,10 @@ namespace Animation_Editor
             animation = (CAnimation)LB_Animation_List.SelectedItem;
 
             TB_Animation_Name.Text = animation.Name.ToString();
+            // The editor shows, and Accept Changes keeps, the animation's own sheet rather than
+            // the one loaded last.
+            nImageID = animation.ImageID;
+            strFileNamePath = animation.Path;
 
             for (int i = 0; i < animation.Frames.Count; i++)
             {

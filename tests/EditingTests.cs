@@ -288,6 +288,11 @@ namespace AnimationEditor.Tests
                 TextBox frameTotal = editor.Get<TextBox>("TB_Frame_Total");
                 Assert.Equal("0", frameTotal.Text);
 
+                // A second animation on another sheet, the one loaded last.
+                editor.Import(editor.Sheet("ogre.png"));
+                editor.AddWalkAnimation();
+                CAnimation ogre = (CAnimation)animations.Items[1];
+
                 animations.SelectedIndex = 0;
                 editor.Click("BN_Animation_Edit_Click");
                 Assert.Equal("walk", editor.Get<TextBox>("TB_Animation_Name").Text);
@@ -297,16 +302,21 @@ namespace AnimationEditor.Tests
                 frames.SelectedIndex = 1;
                 editor.Click("BN_Frame_Remove_Click");
                 editor.Get<TextBox>("TB_Animation_Name").Text = "run";
+                animations.SelectedIndex = 1;
                 editor.Click("BN_Animation_Accept_Click");
-                Assert.Same(walk, animations.Items.Cast<CAnimation>().Single());
+                Assert.Equal(new[] { ogre, walk }, animations.Items.Cast<CAnimation>());
                 Assert.Single(walk.Frames);
                 Assert.Equal("run", walk.Name);
+                Assert.Equal("/hero.png", walk.Path);
                 Assert.Equal("0", frameTotal.Text);
 
                 animations.SelectedIndex = 0;
                 editor.Click("BN_Animation_Remove_Click");
-                Assert.Empty(animations.Items);
-                Assert.Equal("0", editor.Get<TextBox>("TB_Animation_Total").Text);
+                Assert.Same(walk, animations.Items.Cast<CAnimation>().Single());
+                Assert.Equal("1", editor.Get<TextBox>("TB_Animation_Total").Text);
+                // Nothing is selected after Remove, so Edit opens nothing.
+                editor.Click("BN_Animation_Edit_Click");
+                Assert.Empty(editor.Get<ListBox>("LB_Frames_List").Items);
             }
         }
 
