@@ -1482,6 +1482,12 @@ namespace Animation_Editor
                 frame.collisionBox.height = pCollisionBoxEnd.Y - pCollisionBoxStart.Y;
             }
 
+            // Stored as BN_Add_Frame_Click stores it.
+            if (TB_Frame_Trigger.Text != "")
+                frame.szTrigger = TB_Frame_Trigger.Text;
+            else
+                frame.szTrigger = "N/A";
+
             // Same reason: frame stops pointing at the accepted list item.
             frame = new CFrame();
             Reset();
@@ -1572,6 +1578,10 @@ namespace Animation_Editor
             pSelectEnd.X = pSelectStart.X + frame.width;
             pSelectEnd.Y = pSelectStart.Y + frame.height;
 
+            // Set before the anchor and box flags, because TB_Frame_Trigger_TextChanged clears
+            // them.
+            TB_Frame_Trigger.Text = frame.szTrigger.ToString();
+
             if (frame.hasAnchor)
             {
                 bHasAnchor = true;
@@ -1598,10 +1608,6 @@ namespace Animation_Editor
                 BN_Collision_Edit.Enabled = true;
                 BN_Collision_Remove.Enabled = true;
             }
-
-
-            TB_Frame_Trigger.Text = frame.szTrigger.ToString();
-                       
         }
 
         private void BN_Frame_Remove_Click(object sender, EventArgs e)

@@ -177,6 +177,7 @@ namespace AnimationEditor.Tests
 
                 editor.Click("BN_Frame_Edit_Click");
                 Assert.Equal(0.25M, editor.Get<NumericUpDown>("NUD_Time").Value);
+                editor.Get<TextBox>("TB_Frame_Trigger").Text = "kick";
                 editor.Get<NumericUpDown>("NUD_Frame_Index").Value = 5;
                 editor.Click("BN_Select_Edit_Click");
                 editor.Drag(0, 32, 32, 64);
@@ -185,6 +186,8 @@ namespace AnimationEditor.Tests
                 CFrame edited = (CFrame)frames.Items[0];
                 Assert.Equal(2, frames.Items.Count);
                 Assert.Equal(new[] { 0, 32, 32, 32, 5 }, new[] { edited.xPosition, edited.yPosition, edited.width, edited.height, edited.index });
+                Assert.Equal("kick", edited.szTrigger);
+                Assert.True(edited.hasAnchor);
 
                 frames.SelectedIndex = 1;
                 editor.Click("BN_Frame_Remove_Click");
