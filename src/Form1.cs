@@ -477,7 +477,8 @@ namespace Animation_Editor
             BN_Animation_Edit.Enabled = true;
             BN_Animation_Remove.Enabled = true;
 
-            FileStream fileStream = File.Open(FileName, FileMode.Open);
+            // Read whole and closed at once, so a read that throws leaves the file unlocked.
+            MemoryStream fileStream = new MemoryStream(File.ReadAllBytes(FileName));
             BinaryReader binReader = new BinaryReader(fileStream);
 
             // Each count is read before its records so the loop knows how many follow. A wrong
@@ -574,7 +575,7 @@ namespace Animation_Editor
             }
             TB_Animation_Total.Text = LB_Animation_List.Items.Count.ToString();
 
-            // BinaryReader.Close also closes the FileStream under it, and closing that stream a
+            // BinaryReader.Close also closes the MemoryStream under it, and closing that stream a
             // second time is harmless.
             binReader.Close();
             fileStream.Close();
@@ -1615,7 +1616,7 @@ namespace Animation_Editor
             LB_Frames_List.Items.Remove(LB_Frames_List.SelectedItem);
             TB_Frame_Total.Text = LB_Frames_List.Items.Count.ToString();
 
-            if (animation.Frames.Count == 0)
+            if (LB_Frames_List.Items.Count == 0)
             {
                 BN_Add_Animation.Enabled = false;
                 BN_Animation_Accept.Enabled = false;
@@ -2303,8 +2304,8 @@ namespace Animation_Editor
 
                         fAnchorX = framePlay.anchorX;
                         fAnchorY = framePlay.anchorY;
-                        fAnchorOffsetX = fAnchorY - rPreview.Top;
-                        fAnchorOffsetY = fAnchorX - rPreview.Left;
+                        fAnchorOffsetX = fAnchorX - rPreview.Left;
+                        fAnchorOffsetY = fAnchorY - rPreview.Top;
                         
                     }
                     else
