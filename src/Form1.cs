@@ -435,15 +435,15 @@ namespace Animation_Editor
                     
                     if (animation.HasWeapon == true && j == 0)
                     {
-                        int nNumParticles = int.Parse(animationRoot.Element("Number_of_Weapons").Value);
+                        int nNumWeapons = int.Parse(animationRoot.Element("Number_of_Weapons").Value);
 
-                        for (int k = 0; k < nNumParticles; k++)
+                        for (int k = 0; k < nNumWeapons; k++)
                         {
-                            XElement particleNode = animationRoot.Elements("Weapon_Hard_Point").ElementAt(k);
+                            XElement weaponNode = animationRoot.Elements("Weapon_Hard_Point").ElementAt(k);
 
                             weapon = new CWeapon();
-                            weapon.xPosition = int.Parse(particleNode.Element("Weapon_X_Position").Value);
-                            weapon.yPosition = int.Parse(particleNode.Element("Weapon_Y_Position").Value);
+                            weapon.xPosition = int.Parse(weaponNode.Element("Weapon_X_Position").Value);
+                            weapon.yPosition = int.Parse(weaponNode.Element("Weapon_Y_Position").Value);
 
                             animation.Weapon.Add(weapon);
                             LB_Weapon.Items.Add(weapon);
