@@ -31,7 +31,7 @@ namespace Animation_Editor
             this.MENU_Save = new System.Windows.Forms.ToolStripMenuItem();
             this.MENU_Save_As = new System.Windows.Forms.ToolStripMenuItem();
             this.MENU_Exit = new System.Windows.Forms.ToolStripMenuItem();
-            this.MENU_Set_Directory = new System.Windows.Forms.ToolStripMenuItem();
+            this.MENU_Options = new System.Windows.Forms.ToolStripMenuItem();
             this.MENU_Import = new System.Windows.Forms.ToolStripMenuItem();
             this.MENU_Directory = new System.Windows.Forms.ToolStripMenuItem();
             this.MENU_New_Animation = new System.Windows.Forms.ToolStripMenuItem();
@@ -89,13 +89,13 @@ namespace Animation_Editor
             this.LL_Particle_Total = new System.Windows.Forms.Label();
             this.TB_Particle_Total = new System.Windows.Forms.TextBox();
             this.BN_Particle_Accept = new System.Windows.Forms.Button();
-            this.LL_Particle_Direction_XPos = new System.Windows.Forms.Label();
+            this.LL_Particle_Direction = new System.Windows.Forms.Label();
             this.NUD_Particle_Direction = new System.Windows.Forms.NumericUpDown();
             this.BN_Particle_Remove = new System.Windows.Forms.Button();
             this.BN_Particle_Edit = new System.Windows.Forms.Button();
             this.BN_Particle_Add = new System.Windows.Forms.Button();
             this.LB_Particle = new System.Windows.Forms.ListBox();
-            this.groupBox1 = new System.Windows.Forms.GroupBox();
+            this.GB_Weapon_HP = new System.Windows.Forms.GroupBox();
             this.LL_Weapon_Total = new System.Windows.Forms.Label();
             this.TB_Weapon_Total = new System.Windows.Forms.TextBox();
             this.BN_Weapon_Accept = new System.Windows.Forms.Button();
@@ -122,14 +122,14 @@ namespace Animation_Editor
             this.GB_Animation_List.SuspendLayout();
             this.GB_Particle_SP.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_Particle_Direction)).BeginInit();
-            this.groupBox1.SuspendLayout();
+            this.GB_Weapon_HP.SuspendLayout();
             this.SuspendLayout();
             // 
             // MS_Menu
             // 
             this.MS_Menu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.fileToolStripMenuItem,
-            this.MENU_Set_Directory,
+            this.MENU_Options,
             this.helpToolStripMenuItem});
             this.MS_Menu.Location = new System.Drawing.Point(0, 0);
             this.MS_Menu.Name = "MS_Menu";
@@ -185,15 +185,15 @@ namespace Animation_Editor
             this.MENU_Exit.Text = "E&xit";
             this.MENU_Exit.Click += new System.EventHandler(this.MENU_Exit_Click);
             // 
-            // MENU_Set_Directory
+            // MENU_Options
             // 
-            this.MENU_Set_Directory.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.MENU_Options.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.MENU_Directory,
             this.MENU_Import,
             this.MENU_New_Animation});
-            this.MENU_Set_Directory.Name = "MENU_Set_Directory";
-            this.MENU_Set_Directory.Size = new System.Drawing.Size(56, 20);
-            this.MENU_Set_Directory.Text = "O&ptions";
+            this.MENU_Options.Name = "MENU_Options";
+            this.MENU_Options.Size = new System.Drawing.Size(56, 20);
+            this.MENU_Options.Text = "O&ptions";
             // 
             // MENU_Import
             // 
@@ -803,7 +803,7 @@ namespace Animation_Editor
             this.GB_Particle_SP.Controls.Add(this.LL_Particle_Total);
             this.GB_Particle_SP.Controls.Add(this.TB_Particle_Total);
             this.GB_Particle_SP.Controls.Add(this.BN_Particle_Accept);
-            this.GB_Particle_SP.Controls.Add(this.LL_Particle_Direction_XPos);
+            this.GB_Particle_SP.Controls.Add(this.LL_Particle_Direction);
             this.GB_Particle_SP.Controls.Add(this.NUD_Particle_Direction);
             this.GB_Particle_SP.Controls.Add(this.BN_Particle_Remove);
             this.GB_Particle_SP.Controls.Add(this.BN_Particle_Edit);
@@ -852,15 +852,15 @@ namespace Animation_Editor
             this.BN_Particle_Accept.UseVisualStyleBackColor = false;
             this.BN_Particle_Accept.Click += new System.EventHandler(this.BN_Particle_Accept_Click);
             // 
-            // LL_Particle_Direction_XPos
+            // LL_Particle_Direction
             // 
-            this.LL_Particle_Direction_XPos.AutoSize = true;
-            this.LL_Particle_Direction_XPos.Location = new System.Drawing.Point(369, 16);
-            this.LL_Particle_Direction_XPos.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
-            this.LL_Particle_Direction_XPos.Name = "LL_Particle_Direction_XPos";
-            this.LL_Particle_Direction_XPos.Size = new System.Drawing.Size(37, 13);
-            this.LL_Particle_Direction_XPos.TabIndex = 23;
-            this.LL_Particle_Direction_XPos.Text = "Angle:";
+            this.LL_Particle_Direction.AutoSize = true;
+            this.LL_Particle_Direction.Location = new System.Drawing.Point(369, 16);
+            this.LL_Particle_Direction.Margin = new System.Windows.Forms.Padding(2, 0, 2, 0);
+            this.LL_Particle_Direction.Name = "LL_Particle_Direction";
+            this.LL_Particle_Direction.Size = new System.Drawing.Size(37, 13);
+            this.LL_Particle_Direction.TabIndex = 23;
+            this.LL_Particle_Direction.Text = "Angle:";
             // 
             // NUD_Particle_Direction
             // 
@@ -930,23 +930,23 @@ namespace Animation_Editor
             this.LB_Particle.TabIndex = 0;
             this.LB_Particle.SelectedIndexChanged += new System.EventHandler(this.LB_Particle_SelectedIndexChanged);
             // 
-            // groupBox1
+            // GB_Weapon_HP
             // 
-            this.groupBox1.Controls.Add(this.LL_Weapon_Total);
-            this.groupBox1.Controls.Add(this.TB_Weapon_Total);
-            this.groupBox1.Controls.Add(this.BN_Weapon_Accept);
-            this.groupBox1.Controls.Add(this.BN_Weapon_Remove);
-            this.groupBox1.Controls.Add(this.LB_Weapon);
-            this.groupBox1.Controls.Add(this.BN_Weapon_Edit);
-            this.groupBox1.Controls.Add(this.BN_Weapon_Add);
-            this.groupBox1.Location = new System.Drawing.Point(548, 126);
-            this.groupBox1.Margin = new System.Windows.Forms.Padding(2);
-            this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Padding = new System.Windows.Forms.Padding(2);
-            this.groupBox1.Size = new System.Drawing.Size(457, 94);
-            this.groupBox1.TabIndex = 35;
-            this.groupBox1.TabStop = false;
-            this.groupBox1.Text = "Weapon Hard Points";
+            this.GB_Weapon_HP.Controls.Add(this.LL_Weapon_Total);
+            this.GB_Weapon_HP.Controls.Add(this.TB_Weapon_Total);
+            this.GB_Weapon_HP.Controls.Add(this.BN_Weapon_Accept);
+            this.GB_Weapon_HP.Controls.Add(this.BN_Weapon_Remove);
+            this.GB_Weapon_HP.Controls.Add(this.LB_Weapon);
+            this.GB_Weapon_HP.Controls.Add(this.BN_Weapon_Edit);
+            this.GB_Weapon_HP.Controls.Add(this.BN_Weapon_Add);
+            this.GB_Weapon_HP.Location = new System.Drawing.Point(548, 126);
+            this.GB_Weapon_HP.Margin = new System.Windows.Forms.Padding(2);
+            this.GB_Weapon_HP.Name = "GB_Weapon_HP";
+            this.GB_Weapon_HP.Padding = new System.Windows.Forms.Padding(2);
+            this.GB_Weapon_HP.Size = new System.Drawing.Size(457, 94);
+            this.GB_Weapon_HP.TabIndex = 35;
+            this.GB_Weapon_HP.TabStop = false;
+            this.GB_Weapon_HP.Text = "Weapon Hard Points";
             // 
             // LL_Weapon_Total
             // 
@@ -1057,7 +1057,7 @@ namespace Animation_Editor
             this.BackColor = System.Drawing.SystemColors.Control;
             this.ClientSize = new System.Drawing.Size(1016, 734);
             this.Controls.Add(this.GB_Particle_SP);
-            this.Controls.Add(this.groupBox1);
+            this.Controls.Add(this.GB_Weapon_HP);
             this.Controls.Add(this.LL_Animation_Name);
             this.Controls.Add(this.TB_Animation_Name);
             this.Controls.Add(this.GB_Animation_List);
@@ -1098,8 +1098,8 @@ namespace Animation_Editor
             this.GB_Particle_SP.ResumeLayout(false);
             this.GB_Particle_SP.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.NUD_Particle_Direction)).EndInit();
-            this.groupBox1.ResumeLayout(false);
-            this.groupBox1.PerformLayout();
+            this.GB_Weapon_HP.ResumeLayout(false);
+            this.GB_Weapon_HP.PerformLayout();
             this.ResumeLayout(false);
             this.PerformLayout();
 
@@ -1137,7 +1137,7 @@ namespace Animation_Editor
         private System.Windows.Forms.TextBox TB_Frame_Total;
         private System.Windows.Forms.Button BN_Frame_Edit;
         private System.Windows.Forms.GroupBox GB_Collision_Box;
-        private System.Windows.Forms.ToolStripMenuItem MENU_Set_Directory;
+        private System.Windows.Forms.ToolStripMenuItem MENU_Options;
         private System.Windows.Forms.GroupBox GB_Animation_List;
         private System.Windows.Forms.Button BN_Animation_Edit;
         private System.Windows.Forms.Button BN_Animation_Remove;
@@ -1165,13 +1165,13 @@ namespace Animation_Editor
         private System.Windows.Forms.Label LL_Particle_Total;
         private System.Windows.Forms.TextBox TB_Particle_Total;
         private System.Windows.Forms.Button BN_Particle_Accept;
-        private System.Windows.Forms.Label LL_Particle_Direction_XPos;
+        private System.Windows.Forms.Label LL_Particle_Direction;
         private System.Windows.Forms.NumericUpDown NUD_Particle_Direction;
         private System.Windows.Forms.Button BN_Particle_Remove;
         private System.Windows.Forms.Button BN_Particle_Edit;
         private System.Windows.Forms.Button BN_Particle_Add;
         private System.Windows.Forms.ListBox LB_Particle;
-        private System.Windows.Forms.GroupBox groupBox1;
+        private System.Windows.Forms.GroupBox GB_Weapon_HP;
         private System.Windows.Forms.Label LL_Weapon_Total;
         private System.Windows.Forms.TextBox TB_Weapon_Total;
         private System.Windows.Forms.Button BN_Weapon_Accept;
