@@ -1547,7 +1547,6 @@ namespace Animation_Editor
                 BN_Weapon_Add.Enabled = true;
             }
 
-            frame = new CFrame();
             frame = (CFrame)LB_Frames_List.SelectedItem;
             
             // Check var to reset
@@ -1581,7 +1580,7 @@ namespace Animation_Editor
 
             // Set before the anchor and box flags, because TB_Frame_Trigger_TextChanged clears
             // them.
-            TB_Frame_Trigger.Text = frame.szTrigger.ToString();
+            TB_Frame_Trigger.Text = frame.szTrigger;
 
             if (frame.hasAnchor)
             {
@@ -1811,10 +1810,9 @@ namespace Animation_Editor
             BN_Animation_Edit.Enabled = false;
             BN_Animation_Remove.Enabled = false;
             
-            animation = new CAnimation();
             animation = (CAnimation)LB_Animation_List.SelectedItem;
 
-            TB_Animation_Name.Text = animation.Name.ToString();
+            TB_Animation_Name.Text = animation.Name;
             // The editor shows, and Accept Changes keeps, the animation's own sheet rather than
             // the one loaded last.
             nImageID = animation.ImageID;
@@ -1876,11 +1874,9 @@ namespace Animation_Editor
             BN_Particle_Accept.Enabled = true;
             NUD_Particle_Direction.Enabled = true;
 
-            CParticle particle = new CParticle();
-
             // The item is read before it is removed. Its point goes back to pParticle, and
             // BN_Particle_Accept_Click adds it again at the end of both lists.
-            particle = (CParticle)LB_Particle.SelectedItem;
+            CParticle particle = (CParticle)LB_Particle.SelectedItem;
             // pParticles and LB_Particle are kept index-aligned. pParticles is trimmed first,
             // while LB_Particle.SelectedIndex still points at the item.
             pParticles.RemoveAt(LB_Particle.SelectedIndex);
@@ -1977,11 +1973,9 @@ namespace Animation_Editor
         {
             CurrentTool = eTool.WEAPON;
             BN_Select_Edit.Enabled = true;
-            CWeapon weapon = new CWeapon();
-
             // Same pattern as particles: read the item, then remove it from pWeapons and LB_Weapon
             // at the same index.
-            weapon = (CWeapon)LB_Weapon.SelectedItem;
+            CWeapon weapon = (CWeapon)LB_Weapon.SelectedItem;
             pWeapons.RemoveAt(LB_Weapon.SelectedIndex);
             LB_Weapon.Items.RemoveAt(LB_Weapon.SelectedIndex);
 
@@ -2275,7 +2269,6 @@ namespace Animation_Editor
                         // exact, so the comparison lands on the right tick. Timer ticks can arrive
                         // later than 10 ms, so real playback may run slower than the delays.
                         mTimer += (decimal)0.010;                        
-                        framePlay = new CFrame();
                         // Needs a selected frame; SelectedItem is null when none is selected.
                         framePlay = (CFrame)LB_Frames_List.SelectedItem;
 
@@ -2311,7 +2304,6 @@ namespace Animation_Editor
                     else
                     {
                         // Stopped or stepping: shows the selected frame without advancing.
-                        framePlay = new CFrame();
                         framePlay = (CFrame)LB_Frames_List.SelectedItem;
                         rPreview = new Rectangle(framePlay.xPosition, framePlay.yPosition,
                                                  framePlay.width, framePlay.height);
@@ -2353,10 +2345,7 @@ namespace Animation_Editor
         /// </summary>
         public override string ToString()
         {
-            string szTemp;
-            szTemp = "Frame [" + index + "]";
-
-            return szTemp;
+            return "Frame [" + index + "]";
         }
     };
 
