@@ -1978,6 +1978,11 @@ namespace Animation_Editor
             CWeapon weapon = (CWeapon)LB_Weapon.SelectedItem;
             pWeapons.RemoveAt(LB_Weapon.SelectedIndex);
             LB_Weapon.Items.RemoveAt(LB_Weapon.SelectedIndex);
+            // After the removal, whose SelectedIndexChanged turns Add, Edit and Remove back on.
+            BN_Weapon_Add.Enabled = false;
+            BN_Weapon_Edit.Enabled = false;
+            BN_Weapon_Remove.Enabled = false;
+            BN_Weapon_Accept.Enabled = true;
 
             pWeapon = new Point(weapon.xPosition, weapon.yPosition);
 

@@ -262,6 +262,8 @@ namespace AnimationEditor.Tests
                 weapons.SelectedIndex = 0;
                 editor.Click("BN_Weapon_Edit_Click");
                 Assert.Empty(weapons.Items);
+                Assert.True(editor.Get<Button>("BN_Weapon_Accept").Enabled);
+                Assert.False(editor.Get<Button>("BN_Weapon_Remove").Enabled);
                 editor.MouseClick(42, 14);
                 editor.Click("BN_Weapon_Accept_Click");
                 weapon = editor.Items<CWeapon>("LB_Weapon").Single();
